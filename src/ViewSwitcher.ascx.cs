@@ -35,8 +35,7 @@ namespace ProyectoActividad4
             var switchUrl = GetRouteUrl(switchRouteName, new { view = AlternateView, __switch = true });
             // The raw URL is encoded so its own query string stays inside ReturnUrl and is not
             // read as separate parameters.
-            switchUrl = switchUrl + "?ReturnUrl=" + HttpUtility.UrlEncode(Request.RawUrl);
-            SwitchUrl = switchUrl;
+            SwitchUrl = switchUrl + "?ReturnUrl=" + HttpUtility.UrlEncode(Request.RawUrl);
         }
     }
 }
