@@ -14,10 +14,9 @@ namespace ProyectoActividad4.Actividad4
     {
         [WebMethod]
         public string CoverDiv(String Conversion, double Monto)
-
         {
             string result = null;
-            double total = default(double);
+            double total = 0;
             switch (Conversion)
             {
                 case "Dolares EU a Pesos Mx":
